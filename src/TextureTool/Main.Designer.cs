@@ -200,8 +200,8 @@ namespace TextureTool
             this.ClientSize = new System.Drawing.Size(580, 489);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.title);
-            this.Controls.Add(this.subtitle);
             this.Controls.Add(this.pickFolder);
+            this.Controls.Add(this.subtitle);
             this.Font = new System.Drawing.Font("Minecraft", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
