@@ -40,17 +40,33 @@ sealed class User
             timer.Dispose();
         });
         thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
         thread.Start();
         if (!thread.Join(60000)) throw new TimeoutException("the window did not close");
         if (failure != null) throw new Exception("a step failed", failure);
         return user;
     }
 
+    static object Field(object owner, string name)
+    {
+        for (var type = owner?.GetType(); type != null; type = type.BaseType){
+            var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (field != null) return field.GetValue(owner);
+        }
+        return null;
+    }
+
     void Answer(Form dialog)
     {
-        var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-        if (text != null) Messages.Add((string)text.GetValue(dialog));
-        ((Button)dialog.AcceptButton).PerformClick();
+        // Mono's file dialog makes thumbnails on a thread that waits for this one while it holds a
+        // lock, and its Open button takes that lock: press it holding the lock, or wait a tick.
+        var thumbnails = Field(Field(Field(dialog, "owner"), "mwfFileView"), "thumbCreator");
+        var gate = Field(thumbnails, "lockobject") ?? new object();
+        if (!Monitor.TryEnter(gate)) return;
+        try { ((Button)dialog.AcceptButton).PerformClick(); }
+        finally { Monitor.Exit(gate); }
+        var text = (string)Field(dialog, "msgbox_text");
+        if (text != null && dialog.DialogResult != DialogResult.None) Messages.Add(text);
     }
 
     public T Find<T>(string name) where T : Control => (T)Window.Controls.Find(name, true).Single();
@@ -64,8 +80,7 @@ sealed class User
                 .Invoke(control, new object[] { EventArgs.Empty });
     }
 
-    object Component(string name) =>
-        typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window);
+    object Component(string name) => Field(Window, name);
 
     public void ChooseFolder(string path)
     {
