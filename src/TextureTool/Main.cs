@@ -51,8 +51,6 @@ namespace TextureTool {
                 }
                 if(selectType.SelectedIndex == 1){
                     StreamWriter sw = new StreamWriter(modelsPath + "/block/" + filename.Text + ".json");
-                    // The net mapping is: JSON "west" gets _side_c (textureS3) and JSON "south"
-                    // gets _side_d (textureS4), because the template swaps those two placeholders.
                     sw.Write(blockSidesModelTemplate
                         .Replace("{up}", filename.Text + "_top")
                         .Replace("{down}", filename.Text + "_bottom")
@@ -159,8 +157,8 @@ namespace TextureTool {
         ""down"": ""onesblocks2:block/{down}"",
         ""north"": ""onesblocks2:block/{north}"",
         ""east"": ""onesblocks2:block/{east}"",
-        ""west"": ""onesblocks2:block/{south}"",
-        ""south"": ""onesblocks2:block/{west}""
+        ""west"": ""onesblocks2:block/{west}"",
+        ""south"": ""onesblocks2:block/{south}""
     }
 }
 ";

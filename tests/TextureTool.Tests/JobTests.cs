@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -125,6 +126,47 @@ public class JobTests : IDisposable
         Assert.Contains("\"\": { \"model\": \"onesblocks2:block/oak_log\" }", Read("blockstates/oak_log.json"));
         Assert.Contains("\"parent\": \"onesblocks2:block/oak_log\"", Read("models/item/oak_log.json"));
         AssertSameBytes(first, "textures/block/oak_log.png");
+    }
+
+    [Fact]
+    public void Generuj_Blok_rozne_scianki_names_each_face_after_the_box_with_its_tooltip()
+    {
+        var faces = new[] { ("Dolna", "down"), ("Górna", "up"), ("Północna", "north"),
+                            ("Wschodnia", "east"), ("Południowa", "south"), ("Zachodnia", "west") };
+        var colours = new[] { Color.Red, Color.Green, Color.Blue, Color.Yellow, Color.Cyan, Color.Magenta };
+        var boxes = new[] { "bottom", "top", "side1", "side2", "side3", "side4" };
+        var picked = boxes.Select((b, i) => Png(b, colours[i])).ToArray();
+        var tips = new string[6];
+        var user = User.Run(u => {
+            u.ChooseFolder(Pack());
+            u.Mode("Blok [różne ścianki]");
+            for (int i = 0; i < 6; i++){
+                u.PickTexture(boxes[i], picked[i]);
+                tips[i] = u.ToolTip(boxes[i]);
+            }
+            u.Find<TextBox>("filename").Text = "Crate";
+            u.Click("finish");
+        });
+        Assert.Equal(new[] { "Gotowe!" }, user.Messages);
+        var model = Read("models/block/crate.json");
+        Assert.Contains("\"parent\": \"block/cube\"", model);
+        for (int i = 0; i < 6; i++){
+            var face = faces.Single(f => tips[i].StartsWith(f.Item1)).Item2;
+            var texture = Regex.Match(model, "\"" + face + "\": \"onesblocks2:block/(\\w+)\"").Groups[1].Value;
+            AssertSameBytes(picked[i], "textures/block/" + texture + ".png");
+        }
+        Assert.Contains("onesblocks2:block/crate\"", Read("blockstates/crate.json"));
+        Assert.Contains("onesblocks2:block/crate\"", Read("models/item/crate.json"));
+
+        User.Run(u => {
+            u.ChooseFolder(Path.Combine(dir, "pack"));
+            u.Mode("Blok [różne ścianki]");
+            for (int i = 0; i < 4; i++) u.PickTexture(boxes[i], picked[i]);
+            u.Find<TextBox>("filename").Text = "box";
+            u.Click("finish");
+        });
+        AssertSameBytes(picked[0], "textures/block/box_side_c.png");
+        AssertSameBytes(picked[0], "textures/block/box_side_d.png");
     }
 
     [Theory]
