@@ -199,10 +199,12 @@ String itemModelTemplate = @"{
         }
 
         /// <summary>
-        /// Only the previews are cleared. The stored texture paths keep their values, so a file
-        /// picked before a mode change can still be copied.
+        /// Only the previews are cleared, and their images disposed, which releases the picked
+        /// files. The stored texture paths keep their values, so a file picked before a mode
+        /// change can still be copied.
         /// </summary>
         private void DisableAll(){
+            var oldImages = new[] { bottom.Image, top.Image, side1.Image, side2.Image, side3.Image, side4.Image };
             top.Enabled = false;
             side1.Enabled = false;
             side2.Enabled = false;
@@ -216,6 +218,11 @@ String itemModelTemplate = @"{
             side2.Image = null;
             side3.Image = null;
             side4.Image = null;
+            foreach (var oldImage in oldImages){
+                if (oldImage != null){
+                    oldImage.Dispose();
+                }
+            }
 
             // Nearest neighbour keeps small pixel-art textures sharp when zoomed to 128x128.
             bottom.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
