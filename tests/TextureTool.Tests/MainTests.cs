@@ -7,12 +7,12 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
-/// <summary>One test a job of shared/jobs.md, each through the window that Program.Main opens.</summary>
-public class JobTests : IDisposable
+/// <summary>One test for each thing a user does, each through the window that Program.Main opens.</summary>
+public class MainTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "texturetool-" + Guid.NewGuid().ToString("N"));
 
-    public JobTests() => Directory.CreateDirectory(dir);
+    public MainTests() => Directory.CreateDirectory(dir);
 
     public void Dispose() => Directory.Delete(dir, true);
 
